@@ -1244,6 +1244,7 @@ namespace CEGVWapp
             {
                 if (iStatusViewTest == 0 && iStatusRun == 0 && iStatusReView == 0)
                 {
+                    GetLineCol();
                     StanbyOn();
                 }
                 else
