@@ -133,8 +133,8 @@ namespace OpenCvSharp
                     Slot = Math.Max(Slot + 1, (long)Math.Ceiling(now / period));
                     Thread.Sleep(Math.Max(0, (int)(Slot * period - now)));
 
-                    // The disc crosses the frame in four seconds.
-                    int x = (int)(Slot * period % 4000 * (FrameWidth + 80) / 4000) - 40;
+                    // The disc crosses the frame in four seconds, always in sight.
+                    int x = (int)(Slot * period % 4000 * (FrameWidth - 80) / 4000) + 40;
                     g.Clear(Color.DarkSeaGreen);
                     g.FillEllipse(Brushes.MidnightBlue, x - 30, FrameHeight / 2 - 30, 60, 60);
                 }

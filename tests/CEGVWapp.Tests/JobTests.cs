@@ -56,7 +56,7 @@ namespace CEGVWapp.Tests
             {
                 Assert.Empty(messages);
                 Assert.Equal("02 / 02", Ui.Get<Label>(f, "labelRaceNo").Text);
-                Assert.Matches(@"^01 >> \[00:00:\d{3}\]$", ListText(f));
+                Assert.Matches(@"^01 >> \[00:0\d:\d{3}\]$", ListText(f));
                 Assert.Equal("first\r\nsecond", Ui.Get<TextBox>(f, "textBoxMemo").Text);
                 Assert.Contains("スタート時間", File.ReadAllText(Path.Combine(folder, "Result.txt"), Encoding.GetEncoding("shift_jis")));
             }
@@ -98,7 +98,7 @@ namespace CEGVWapp.Tests
                 Ui.Run(f, 4);
 
                 Assert.Equal("01 / 01", Ui.Get<Label>(f, "labelRaceNo").Text);
-                Assert.Matches(@"^01 >> \[00:00:\d{3}\]\|02 >> \[00:0\d:\d{3}\]$", ListText(f));
+                Assert.Matches(@"^01 >> \[00:0\d:\d{3}\]\|02 >> \[00:0\d:\d{3}\]$", ListText(f));
                 Assert.Contains("<Name>01</Name>", File.ReadAllText(Path.Combine(folder, "Data.xml")));
                 string result = File.ReadAllText(Path.Combine(folder, "Result.txt"), Encoding.GetEncoding("shift_jis"));
                 Assert.Contains("02位 >> タイム00:0", result);

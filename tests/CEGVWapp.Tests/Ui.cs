@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using CEGVWapp;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
