@@ -247,9 +247,11 @@ namespace CEGVWapp
                 System.Xml.Serialization.XmlSerializer serializer
                 = new System.Xml.Serialization.XmlSerializer(typeof(RaceDataType));
                 // UTF-8 without a byte order mark, the same encoding DataSaveFile writes.
-                System.IO.StreamReader sr = new System.IO.StreamReader(newPath, new System.Text.UTF8Encoding(false));
-                Data = (RaceDataType)serializer.Deserialize(sr);
-                sr.Close();
+                // The reader is closed on a failure too, so the next save can overwrite the file.
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(newPath, new System.Text.UTF8Encoding(false)))
+                {
+                    Data = (RaceDataType)serializer.Deserialize(sr);
+                }
             }
             catch
             {
@@ -820,6 +822,9 @@ namespace CEGVWapp
                 //表示と保存のための値
                 int width = Cap.FrameWidth;
                 int height = Cap.FrameHeight;
+                // Only this first image is the worker's own. The frames that QueryFrame hands back
+                // belong to the capture, and ReleaseCapture frees them.
+                Cv.ReleaseImage(img);
                 img = Cap.QueryFrame();
 
                 CvVideoWriter Wr;
@@ -974,7 +979,6 @@ namespace CEGVWapp
                 // Releasing the writer finishes the file that the review worker later opens under
                 // the same name.
                 Cv.ReleaseVideoWriter(Wr);
-                Cv.ReleaseImage(img);
             }
 
             Cv.ReleaseCapture(Cap);
@@ -1035,6 +1039,9 @@ namespace CEGVWapp
                     double iCurTarget = iTotalFrameCount - 1;
 
                     CvFont FntInfo = new CvFont(FontFace.HersheyComplex, 0.7, 0.7);
+
+                    // Only this first image is the worker's own; the frames belong to the capture.
+                    Cv.ReleaseImage(img);
 
                     // A file with one frame or fewer is not played.
                     while ((iStatusReView == 2) && (iTotalFrameCount > 1))
@@ -1147,7 +1154,6 @@ namespace CEGVWapp
 
                 Cv.DestroyWindow("ReView");
                 Cv.ReleaseCapture(Cap);
-                Cv.ReleaseImage(img);
 
 
             }
@@ -1187,6 +1193,9 @@ namespace CEGVWapp
                 //ウィンドウ生成
                 CvWindow CapWindow = new CvWindow("TestView", WindowMode.AutoSize);
 
+                // Only this first image is the worker's own; the frames belong to the capture.
+                Cv.ReleaseImage(CapImage);
+
                 while (iStatusViewTest == 2)
                 {
                     int codeStatus = 0;
@@ -1218,7 +1227,6 @@ namespace CEGVWapp
                 }
 
                 Cv.DestroyWindow("TestView");
-                Cv.ReleaseImage(CapImage);
 
             }
 

@@ -63,13 +63,24 @@ namespace CEGVWapp.Tests
         }
 
         [Fact]
-        public void ReloadOfAnEmptyFolderSaysThereIsNoHistory()
+        public void ReloadOfAFolderWithoutReadableHistorySaysSoAndSavesAnew()
         {
             List<string> messages = new List<string>();
             using (Form1 f = Ui.Start(true, messages, Ui.NewFolder()))
             {
                 Assert.Equal(new[] { "RaceTitle" }, messages);
                 Assert.Equal("", Ui.Get<Label>(f, "labelRaceNo").Text);
+            }
+
+            // The unreadable file must not stay open: the first run's save writes it anew.
+            string folder = Ui.NewFolder();
+            File.WriteAllText(Path.Combine(folder, "Data.xml"), "not xml");
+            messages.Clear();
+            using (Form1 f = Ui.Start(true, messages, folder))
+            {
+                Assert.Equal(new[] { "RaceTitle" }, messages);
+                Ui.Run(f, 0);
+                Assert.Contains("<Name>01</Name>", File.ReadAllText(Path.Combine(folder, "Data.xml")));
             }
         }
 
