@@ -234,12 +234,9 @@ namespace CEGVWapp
         {
             //フォルダ取得
             //ファイル名
-            string SFookeyKey;
             string newPath;
 
-            SFookeyKey = FileLocation + "Data.xml";
-
-            newPath = SFookeyKey;
+            newPath = FileLocation + "Data.xml";
 
             //ファイルが無ければ規定の操作
             try
@@ -266,12 +263,9 @@ namespace CEGVWapp
         {
             //フォルダ取得
             //ファイル名
-            string SFookeyKey;
             string newPath;
 
-            SFookeyKey = FileLocation + "Data.xml";
-
-            newPath = SFookeyKey;
+            newPath = FileLocation + "Data.xml";
 
             System.Xml.Serialization.XmlSerializer serializer
                 = new System.Xml.Serialization.XmlSerializer(typeof(RaceDataType));
@@ -286,12 +280,9 @@ namespace CEGVWapp
         {
             //フォルダ取得
             //ファイル名
-            string SFookeyKey;
             string newPath;
 
-            SFookeyKey = FileLocation + "Result.txt";
-
-            newPath = SFookeyKey;
+            newPath = FileLocation + "Result.txt";
 
             //resultの保存
             string strTmp ="";
@@ -808,10 +799,8 @@ namespace CEGVWapp
             if (iStatusRun == 1)
             {
                 //保存動画ファイル名
-                string SFookeyKey;
                 string newPath;
-                SFookeyKey = FileLocation + RaceName + ".avi";
-                newPath = SFookeyKey;
+                newPath = FileLocation + RaceName + ".avi";
 
                 //動画保存モードを示す解析完了の値
                 iStatusRun = 2;
@@ -1002,10 +991,8 @@ namespace CEGVWapp
         {
             if (iStatusReView == 1)
             {
-                string SFookeyKey;
                 string newPath;
-                SFookeyKey = FileLocation + RaceName + ".avi";
-                newPath = SFookeyKey;
+                newPath = FileLocation + RaceName + ".avi";
 
                 iStatusReView = 2;
 
