@@ -63,7 +63,7 @@ namespace CEGVWapp
         /// </summary>
         int iRqReView;
 
-        private delegate void HogeEventDelegate(int EvtNo);
+        private delegate void WorkerEndEventDelegate(int EvtNo);
 
         RaceDataType Data = new RaceDataType();
         /// <summary>
@@ -187,7 +187,7 @@ namespace CEGVWapp
         /// Runs on the UI thread through Invoke from each RunWorkerCompleted handler. Setting the
         /// mode back to 0 here is what lets the next mode start.
         /// </summary>
-        private void HogeEvent(int EvtNo)
+        private void WorkerEndEvent(int EvtNo)
         {
             //本来はUIスレッドから呼び出して欲しいのだが、競合チェックを外しているので（仕方がないぽ）
             //RunWorkerCompletedから呼び出されるようになっても
@@ -976,10 +976,10 @@ namespace CEGVWapp
         private void backgroundWorker_Capture_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             //イベントを呼び出せば、UIスレッドで動作するため、安全だが面倒だから競合者外しぽ
-            HogeEventDelegate hoge;
-            hoge = new HogeEventDelegate(HogeEvent);
+            WorkerEndEventDelegate workerEnd;
+            workerEnd = new WorkerEndEventDelegate(WorkerEndEvent);
             // Invoke moves the end handling to the UI thread and waits for it to finish.
-            this.Invoke(hoge, (int)MyEvents.EvtRunEnd);
+            this.Invoke(workerEnd, (int)MyEvents.EvtRunEnd);
 
         }
 
@@ -1149,9 +1149,9 @@ namespace CEGVWapp
 
         private void backgroundWorker_ReView_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            HogeEventDelegate hoge;
-            hoge = new HogeEventDelegate(HogeEvent);
-            this.Invoke(hoge, (int)MyEvents.EvtReViewEnd);
+            WorkerEndEventDelegate workerEnd;
+            workerEnd = new WorkerEndEventDelegate(WorkerEndEvent);
+            this.Invoke(workerEnd, (int)MyEvents.EvtReViewEnd);
         }
 
         /// <summary>
@@ -1223,9 +1223,9 @@ namespace CEGVWapp
 
         private void backgroundWorker_TestView_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            HogeEventDelegate hoge;
-            hoge = new HogeEventDelegate(HogeEvent);
-            this.Invoke(hoge, (int)MyEvents.EvtTestViewEnd);
+            WorkerEndEventDelegate workerEnd;
+            workerEnd = new WorkerEndEventDelegate(WorkerEndEvent);
+            this.Invoke(workerEnd, (int)MyEvents.EvtTestViewEnd);
         }
 
         /// <summary>
