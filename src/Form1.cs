@@ -1010,7 +1010,7 @@ namespace CEGVWapp
 
                     // Starts as a non-stop value, so the first pass leaves the wait loop after one
                     // sleep instead of blocking before any request is read.
-                    int keyCode = (int)RqReView.RqStepRev;
+                    int iCurRqReView = (int)RqReView.RqStepRev;
 
                     // The nominal delay comes from the file's rate: at 30 fps, 1000 / 30 = 33 ms.
                     int iWait = (int)(1000 / Cap.Fps);
@@ -1054,20 +1054,20 @@ namespace CEGVWapp
                             System.Windows.Forms.Application.DoEvents();
 
 
-                        } while ((keyCode == (int)RqReView.RqStop)
+                        } while ((iCurRqReView == (int)RqReView.RqStop)
                                  && (iRqReView == (int)RqReView.RqStop)
                                  && (iStatusReView == 2));
 
-                        keyCode = iRqReView;
+                        iCurRqReView = iRqReView;
 
                         if (iTotalFrameCount <= 1)
                         {
                             iRqReView = (int)RqReView.RqStop;
-                            keyCode = (int)RqReView.RqStop;
+                            iCurRqReView = (int)RqReView.RqStop;
                         }
                         else
                         {
-                            switch ((RqReView)keyCode)
+                            switch ((RqReView)iCurRqReView)
                             {
                                 case RqReView.RqFstRev:
                                     //一時停止じゃなければ、早戻し
@@ -1095,7 +1095,7 @@ namespace CEGVWapp
                                     // Step modes clear the request here, so one press moves
                                     // exactly one frame. Continuous modes keep moving until
                                     // MouseUp writes RqStop.
-                                    keyCode = (int)RqReView.RqStop;
+                                    iCurRqReView = (int)RqReView.RqStop;
                                     iRqReView = (int)RqReView.RqStop;
                                     if (iCurTarget > 0)
                                     {
@@ -1105,7 +1105,7 @@ namespace CEGVWapp
                                 case RqReView.RqStepFwd:
                                     //通常フレーム移動のみ、インクリメントして遷移
                                     iTempWait = iWait;
-                                    keyCode = (int)RqReView.RqStop;
+                                    iCurRqReView = (int)RqReView.RqStop;
                                     iRqReView = (int)RqReView.RqStop;
                                     if (iCurTarget < (iTotalFrameCount - 1))
                                     {
@@ -1185,7 +1185,7 @@ namespace CEGVWapp
 
                 while (iStatusViewTest == 2)
                 {
-                    int codeStatus = 0;
+                    int keyCode = 0;
 
                     // デバイスからフレーム取得
                     CapImage = Cap.QueryFrame();
@@ -1203,10 +1203,10 @@ namespace CEGVWapp
                     CapWindow.ShowImage(CapImage);
 
                     // 10ms間キー入力を待つ
-                    codeStatus = CvWindow.WaitKey(10);
+                    keyCode = CvWindow.WaitKey(10);
                     // Each pass waits up to 10 ms for a key, which also lets the window handle its
                     // events.
-                    if (codeStatus == 27 || iStatusViewTest == 3)
+                    if (keyCode == 27 || iStatusViewTest == 3)
                     {
                         iStatusViewTest = 3;
                     }
@@ -1355,43 +1355,43 @@ namespace CEGVWapp
         private void GetLineCol()
         {
             //ライン色
-            string strLineEdition;
-            strLineEdition = comboBox_LineCol.Text;
+            string strLineCol;
+            strLineCol = comboBox_LineCol.Text;
             //0 = 白, 1= 赤、2 = 緑、3 =青、4=黒、１が初期値
             iLineColR = 255;
             iLineColG = 0;
             iLineColB = 0;
             LineColNo = 1;
 
-            if (strLineEdition == "白")
+            if (strLineCol == "白")
             {
                 iLineColR = 255;
                 iLineColG = 255;
                 iLineColB = 255;
                 LineColNo = 0;
             }
-            if (strLineEdition == "赤")
+            if (strLineCol == "赤")
             {
                 iLineColR = 255;
                 iLineColG = 0;
                 iLineColB = 0;
                 LineColNo = 1;
             }
-            if (strLineEdition == "緑")
+            if (strLineCol == "緑")
             {
                 iLineColR = 0;
                 iLineColG = 255;
                 iLineColB = 0;
                 LineColNo = 2;
             }
-            if (strLineEdition == "青")
+            if (strLineCol == "青")
             {
                 iLineColR = 0;
                 iLineColG = 0;
                 iLineColB = 255;
                 LineColNo = 3;
             }
-            if (strLineEdition == "黒")
+            if (strLineCol == "黒")
             {
                 iLineColR = 0;
                 iLineColG = 0;
