@@ -24,7 +24,7 @@ namespace CEGVWapp
         /// press raises KeyPress before Click, so a Click that follows a key press is not taken as
         /// a stop request. Only a mouse click stops the mode.
         /// </summary>
-        int iStatusViewTestKeyPlase;
+        int iStatusViewTestKeyPress;
 
         int iStatusRun;
         /// <summary>
@@ -33,10 +33,10 @@ namespace CEGVWapp
         /// stop.
         /// </summary>
         int iStatusRunKey;
-        int iStatusRunKeyPlase;
+        int iStatusRunKeyPress;
 
         int iStatusReView;
-        int iStatusReViewKeyPlase;
+        int iStatusReViewKeyPress;
 
         enum MyEvents
         {
@@ -564,13 +564,13 @@ namespace CEGVWapp
                 backgroundWorker_TestView.RunWorkerAsync();
 
             }
-            else if (iStatusViewTest == 2 && iStatusViewTestKeyPlase == 0)
+            else if (iStatusViewTest == 2 && iStatusViewTestKeyPress == 0)
             {
                 // A second mouse click while the view runs asks the worker loop to stop.
                 iStatusViewTest = 3;
             }
 
-            iStatusViewTestKeyPlase = 0;
+            iStatusViewTestKeyPress = 0;
 
             FocusHold();
 
@@ -595,14 +595,14 @@ namespace CEGVWapp
 
                 StanbyOn();
             }
-            else if (iStatusRun == 2 && iStatusRunKey == 0 && iStatusRunKeyPlase == 0)
+            else if (iStatusRun == 2 && iStatusRunKey == 0 && iStatusRunKeyPress == 0)
             {
                 // Only a mouse click stops the run, and only while no keyboard SPACE is still
                 // waiting for the worker.
                 iStatusRun = 3;
             }
 
-            iStatusRunKeyPlase = 0;
+            iStatusRunKeyPress = 0;
 
             FocusHold();
 
@@ -620,7 +620,7 @@ namespace CEGVWapp
                 if (iTempStartTime != 0)
                 {
                     iStatusReView = 1;
-                    iStatusReViewKeyPlase = 0;
+                    iStatusReViewKeyPress = 0;
                     // Playback starts paused.
                     iRqReView = (int)RqReView.RqStop;
 
@@ -632,12 +632,12 @@ namespace CEGVWapp
 
                 }
             }
-            else if (iStatusReView == 2 && iStatusReViewKeyPlase == 0)
+            else if (iStatusReView == 2 && iStatusReViewKeyPress == 0)
             {
                 iStatusReView = 3;
             }
 
-            iStatusReViewKeyPlase = 0;
+            iStatusReViewKeyPress = 0;
 
             FocusHold();
 
@@ -1230,7 +1230,7 @@ namespace CEGVWapp
 
         /// <summary>
         /// SPACE while idle starts a run. During a run it goes to the capture loop as a stage or
-        /// split key. Setting iStatusRunKeyPlase makes the Click that follows this key press do
+        /// split key. Setting iStatusRunKeyPress makes the Click that follows this key press do
         /// nothing.
         /// </summary>
         private void btnStanby_KeyPress(object sender, KeyPressEventArgs e)
@@ -1257,7 +1257,7 @@ namespace CEGVWapp
                 }
             }
 
-            iStatusRunKeyPlase = 1;
+            iStatusRunKeyPress = 1;
             e.Handled = true;
 
         }
@@ -1272,7 +1272,7 @@ namespace CEGVWapp
                 }
             }
 
-            iStatusViewTestKeyPlase = 1;
+            iStatusViewTestKeyPress = 1;
             e.Handled = true;
         }
 
@@ -1286,7 +1286,7 @@ namespace CEGVWapp
                 }
             }
 
-            iStatusReViewKeyPlase = 1;
+            iStatusReViewKeyPress = 1;
             e.Handled = true;
 
         }
