@@ -865,12 +865,10 @@ namespace CEGVWapp
 
                                 if (codeStatus >= 2)
                                 {
-                                    int iTempResultTotalCount;
-                                    iTempResultTotalCount = resultTotalCount;
-                                    if (iTempResultTotalCount > 0)
+                                    if (resultTotalCount > 0)
                                     {
                                         //簡易順位リ表示
-                                        for (int i = 0; i < iTempResultTotalCount; i++)
+                                        for (int i = 0; i < resultTotalCount; i++)
                                         {
                                             iTempTime = iTime[i];
                                             si = string.Format(
@@ -1022,7 +1020,7 @@ namespace CEGVWapp
                     // / 300 = 33 ms.
                     Cap.SetCaptureProperty(CaptureProperty.PosFrames, iTotalFrameCount - 1);
                     double iEndPos = Cap.GetCaptureProperty(CaptureProperty.PosMsec);
-                    iTempWait = (int)(iEndPos / (double)iTotalFrameCount);
+                    iTempWait = (int)(iEndPos / iTotalFrameCount);
                     double iCurTarget = iTotalFrameCount - 1;
 
                     CvFont FntInfo = new CvFont(FontFace.HersheyComplex, 0.7, 0.7);
